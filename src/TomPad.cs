@@ -1,0 +1,104 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// The tom pad, sized at width/8.5 and placed near the centre.
+/// </summary>
+[Serializable]
+public class TomPad : MonoBehaviour
+{
+	public Vector2 PosClique;
+
+	public Vector2 PosLimite;
+
+	public float distancia;
+
+	public float raio;
+
+	public AudioClip HitClip;
+
+	public float SizeDivisor;
+
+	public float tempo;
+
+	public bool cont;
+
+	public virtual void Start()
+	{
+		this.SizeDivisor = 8.5f;
+		this.tempo = 1f;
+	}
+
+	public virtual void Update()
+	{
+		bool flag = true;
+		// For a 1080x1920 screen, x is about 386 and y is about 873.
+		float num = (float)Screen.width / 2.8f;
+		float num2 = (float)Screen.height / 2.2f;
+		float width = (float)Screen.width / this.SizeDivisor;
+		float height = (float)Screen.width / this.SizeDivisor;
+		Rect pixelInset = ((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset;
+		pixelInset.x = num;
+		((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
+		Rect pixelInset2 = ((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset;
+		pixelInset2.y = num2;
+		((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset = pixelInset2;
+		Rect pixelInset3 = ((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset;
+		pixelInset3.width = width;
+		((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset = pixelInset3;
+		Rect pixelInset4 = ((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset;
+		pixelInset4.height = height;
+		((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset = pixelInset4;
+		// Size is applied above before tempo advances, so the pulse lags one frame. It lasts about
+		// 0.2 s from a hit.
+		if (this.cont == flag)
+		{
+			this.tempo += 5f * Time.deltaTime;
+		}
+		if (this.tempo < 1f)
+		{
+			// The divisor runs from 9.5 back to 8.5. For a width of 1080, the pad goes from about
+			// 114 to 127 px.
+			this.SizeDivisor = 9.5f - this.tempo;
+		}
+		if (this.tempo > 1f)
+		{
+			this.SizeDivisor = 8.5f;
+			this.cont = false;
+		}
+		if (Input.touchCount > 0)
+		{
+			int num7 = 0;
+			Touch[] touches = Input.touches;
+			int num8 = touches.Length;
+			while (num7 < num8)
+			{
+				this.PosClique = touches[num7].position;
+				// Float division minus integer division. For a width of 1080, that is 127.1 minus
+				// 63, so the corner plus about 64.
+				this.PosLimite.x = ((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset.position.x + (float)(Screen.width / 8.5f) - (float)(Screen.width / 17);
+				this.PosLimite.y = ((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset.position.y + (float)(Screen.width / 8.5f) - (float)(Screen.width / 17);
+				this.raio = ((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset.width / 2f;
+				this.distancia = Vector2.Distance(this.PosClique, this.PosLimite);
+				// Only touches in their Began phase count, so dragging onto the pad plays nothing.
+				if (touches[num7].phase == TouchPhase.Began)
+				{
+					// The comparison is strict, so a touch exactly on the edge is a miss.
+					if (!((double)this.distancia >= (double)this.raio))
+					{
+						((AudioSource)base.GetComponent(typeof(AudioSource))).clip = this.HitClip;
+						((AudioSource)base.GetComponent(typeof(AudioSource))).Play();
+						// Each new touch inside the pad restarts both the clip and the pulse.
+						this.tempo = 0f;
+						this.cont = true;
+					}
+				}
+				num7++;
+			}
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}
