@@ -31,7 +31,6 @@ public class HiHatOpenPad : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// Both values use integer division. For a 1080x1920 screen, x is 154 and y is 240.
 		int num = Screen.width / 7;
 		int num2 = Screen.height / 8;
@@ -51,7 +50,7 @@ public class HiHatOpenPad : MonoBehaviour
 		((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset = pixelInset4;
 		// Size is applied above before tempo advances, so the pulse lags one frame. It lasts about
 		// 0.2 s from a hit.
-		if (this.cont == flag)
+		if (this.cont)
 		{
 			this.tempo += 5f * Time.deltaTime;
 		}
@@ -85,7 +84,7 @@ public class HiHatOpenPad : MonoBehaviour
 				if (touches[num7].phase == TouchPhase.Began)
 				{
 					// The comparison is strict, so a distance equal to the radius is a miss.
-					if (!((double)this.distancia >= (double)this.raio))
+					if (!(this.distancia >= this.raio))
 					{
 						((AudioSource)base.GetComponent(typeof(AudioSource))).clip = this.HitClip;
 						((AudioSource)base.GetComponent(typeof(AudioSource))).Play();

@@ -31,7 +31,6 @@ public class RidePad : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// For a width of 1080, x is about 812. The y value is a thirtieth of the height, using
 		// integer division.
 		float num = (float)Screen.width / 1.33f;
@@ -52,7 +51,7 @@ public class RidePad : MonoBehaviour
 		((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset = pixelInset4;
 		// Size is applied above before tempo advances, so the pulse lags one frame. It lasts about
 		// 0.2 s from a hit.
-		if (this.cont == flag)
+		if (this.cont)
 		{
 			this.tempo += 5f * Time.deltaTime;
 		}
@@ -85,7 +84,7 @@ public class RidePad : MonoBehaviour
 				if (touches[num7].phase == TouchPhase.Began)
 				{
 					// The comparison is strict, so a touch exactly on the edge is a miss.
-					if (!((double)this.distancia >= (double)this.raio))
+					if (!(this.distancia >= this.raio))
 					{
 						((AudioSource)base.GetComponent(typeof(AudioSource))).clip = this.HitClip;
 						((AudioSource)base.GetComponent(typeof(AudioSource))).Play();

@@ -31,7 +31,6 @@ public class TomPad : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// For a 1080x1920 screen, x is about 386 and y is about 873.
 		float num = (float)Screen.width / 2.8f;
 		float num2 = (float)Screen.height / 2.2f;
@@ -51,7 +50,7 @@ public class TomPad : MonoBehaviour
 		((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset = pixelInset4;
 		// Size is applied above before tempo advances, so the pulse lags one frame. It lasts about
 		// 0.2 s from a hit.
-		if (this.cont == flag)
+		if (this.cont)
 		{
 			this.tempo += 5f * Time.deltaTime;
 		}
@@ -84,7 +83,7 @@ public class TomPad : MonoBehaviour
 				if (touches[num7].phase == TouchPhase.Began)
 				{
 					// The comparison is strict, so a touch exactly on the edge is a miss.
-					if (!((double)this.distancia >= (double)this.raio))
+					if (!(this.distancia >= this.raio))
 					{
 						((AudioSource)base.GetComponent(typeof(AudioSource))).clip = this.HitClip;
 						((AudioSource)base.GetComponent(typeof(AudioSource))).Play();

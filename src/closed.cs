@@ -32,7 +32,6 @@ public class closed : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// Integer division, so x snaps to whole pixels. For a width of 1080, x is 154.
 		int num = Screen.width / 7;
 		float num2 = (float)Screen.height / 2.6f;
@@ -52,7 +51,7 @@ public class closed : MonoBehaviour
 		((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset = pixelInset4;
 		// Size is applied above before tempo advances, so the pulse shows one frame late. At 5 per
 		// second, a pulse from tempo 0 ends after about 0.2 s.
-		if (this.cont == flag)
+		if (this.cont)
 		{
 			this.tempo += 5f * Time.deltaTime;
 		}
@@ -86,7 +85,7 @@ public class closed : MonoBehaviour
 				{
 					// The distance must be strictly inside the radius, so a touch exactly on the
 					// edge is a miss.
-					if (!((double)this.distancia >= (double)this.raio))
+					if (!(this.distancia >= this.raio))
 					{
 						((AudioSource)base.GetComponent(typeof(AudioSource))).clip = this.HitClip;
 						((AudioSource)base.GetComponent(typeof(AudioSource))).Play();

@@ -31,7 +31,6 @@ public class snare : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// For a 1080x1920 screen, x is about 284 and y is 384 (integer division).
 		float num = (float)Screen.width / 3.8f;
 		int num2 = Screen.height / 5;
@@ -51,7 +50,7 @@ public class snare : MonoBehaviour
 		((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset = pixelInset4;
 		// Size is applied above before tempo advances, so the pulse lags one frame. It lasts about
 		// 0.2 s from a hit.
-		if (this.cont == flag)
+		if (this.cont)
 		{
 			this.tempo += 5f * Time.deltaTime;
 		}
@@ -84,7 +83,7 @@ public class snare : MonoBehaviour
 				if (touches[num7].phase == TouchPhase.Began)
 				{
 					// The comparison is strict, so a touch exactly at the radius is a miss.
-					if (!((double)this.distancia >= (double)this.raio))
+					if (!(this.distancia >= this.raio))
 					{
 						((AudioSource)base.GetComponent(typeof(AudioSource))).clip = this.HitClip;
 						((AudioSource)base.GetComponent(typeof(AudioSource))).Play();
