@@ -67,12 +67,11 @@ public class HiHatOpenPad : MonoBehaviour
 		}
 		if (Input.touchCount > 0)
 		{
-			int num7 = 0;
+			int i = 0;
 			Touch[] touches = Input.touches;
-			int num8 = touches.Length;
-			while (num7 < num8)
+			while (i < touches.Length)
 			{
-				this.PosClique = touches[num7].position;
+				this.PosClique = touches[i].position;
 				// The centre is the corner plus width/9 minus width/18, using integer division.
 				// For a width of 1080, that is the corner plus 60.
 				this.PosLimite.x = ((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset.position.x + (float)(Screen.width / 9) - (float)(Screen.width / 18);
@@ -81,7 +80,7 @@ public class HiHatOpenPad : MonoBehaviour
 				this.distancia = Vector2.Distance(this.PosClique, this.PosLimite);
 				// Only touches that begin this frame count, so dragging onto the pad plays
 				// nothing.
-				if (touches[num7].phase == TouchPhase.Began)
+				if (touches[i].phase == TouchPhase.Began)
 				{
 					// The comparison is strict, so a distance equal to the radius is a miss.
 					if (!(this.distancia >= this.raio))
@@ -94,7 +93,7 @@ public class HiHatOpenPad : MonoBehaviour
 						this.cont = true;
 					}
 				}
-				num7++;
+				i++;
 			}
 		}
 	}

@@ -68,12 +68,11 @@ public class KickPad : MonoBehaviour
 		}
 		if (Input.touchCount > 0)
 		{
-			int num7 = 0;
+			int i = 0;
 			Touch[] touches = Input.touches;
-			int num8 = touches.Length;
-			while (num7 < num8)
+			while (i < touches.Length)
 			{
-				this.PosClique = touches[num7].position;
+				this.PosClique = touches[i].position;
 				// The centre is the corner plus width/5 minus width/10, using integer division.
 				// For a width of 1080, that is the corner plus 108.
 				this.PosLimite.x = ((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset.position.x + (float)(Screen.width / 5) - (float)(Screen.width / 10);
@@ -82,7 +81,7 @@ public class KickPad : MonoBehaviour
 				this.distancia = Vector2.Distance(this.PosClique, this.PosLimite);
 				// Only touches in their Began phase can trigger, so holding a finger down does not
 				// repeat.
-				if (touches[num7].phase == TouchPhase.Began)
+				if (touches[i].phase == TouchPhase.Began)
 				{
 					// The comparison is strict, so a touch exactly on the circle edge does not
 					// play.
@@ -96,7 +95,7 @@ public class KickPad : MonoBehaviour
 						this.cont = true;
 					}
 				}
-				num7++;
+				i++;
 			}
 		}
 	}

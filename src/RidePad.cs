@@ -68,12 +68,11 @@ public class RidePad : MonoBehaviour
 		}
 		if (Input.touchCount > 0)
 		{
-			int num7 = 0;
+			int i = 0;
 			Touch[] touches = Input.touches;
-			int num8 = touches.Length;
-			while (num7 < num8)
+			while (i < touches.Length)
 			{
-				this.PosClique = touches[num7].position;
+				this.PosClique = touches[i].position;
 				// Float division for the first term, integer division for the second. For a width
 				// of 1080, that gives 166.2 minus 83, so the corner plus about 83.
 				this.PosLimite.x = ((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset.position.x + (float)(Screen.width / 6.5f) - (float)(Screen.width / 13);
@@ -81,7 +80,7 @@ public class RidePad : MonoBehaviour
 				this.raio = ((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset.width / 2f;
 				this.distancia = Vector2.Distance(this.PosClique, this.PosLimite);
 				// Only touches in their Began phase are tested, so held touches never replay.
-				if (touches[num7].phase == TouchPhase.Began)
+				if (touches[i].phase == TouchPhase.Began)
 				{
 					// The comparison is strict, so a touch exactly on the edge is a miss.
 					if (!(this.distancia >= this.raio))
@@ -93,7 +92,7 @@ public class RidePad : MonoBehaviour
 						this.cont = true;
 					}
 				}
-				num7++;
+				i++;
 			}
 		}
 	}

@@ -67,12 +67,11 @@ public class TomPad : MonoBehaviour
 		}
 		if (Input.touchCount > 0)
 		{
-			int num7 = 0;
+			int i = 0;
 			Touch[] touches = Input.touches;
-			int num8 = touches.Length;
-			while (num7 < num8)
+			while (i < touches.Length)
 			{
-				this.PosClique = touches[num7].position;
+				this.PosClique = touches[i].position;
 				// Float division minus integer division. For a width of 1080, that is 127.1 minus
 				// 63, so the corner plus about 64.
 				this.PosLimite.x = ((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset.position.x + (float)(Screen.width / 8.5f) - (float)(Screen.width / 17);
@@ -80,7 +79,7 @@ public class TomPad : MonoBehaviour
 				this.raio = ((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset.width / 2f;
 				this.distancia = Vector2.Distance(this.PosClique, this.PosLimite);
 				// Only touches in their Began phase count, so dragging onto the pad plays nothing.
-				if (touches[num7].phase == TouchPhase.Began)
+				if (touches[i].phase == TouchPhase.Began)
 				{
 					// The comparison is strict, so a touch exactly on the edge is a miss.
 					if (!(this.distancia >= this.raio))
@@ -92,7 +91,7 @@ public class TomPad : MonoBehaviour
 						this.cont = true;
 					}
 				}
-				num7++;
+				i++;
 			}
 		}
 	}

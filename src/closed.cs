@@ -68,12 +68,11 @@ public class closed : MonoBehaviour
 		}
 		if (Input.touchCount > 0)
 		{
-			int num7 = 0;
+			int i = 0;
 			Touch[] touches = Input.touches;
-			int num8 = touches.Length;
-			while (num7 < num8)
+			while (i < touches.Length)
 			{
-				this.PosClique = touches[num7].position;
+				this.PosClique = touches[i].position;
 				// The centre is the inset corner plus width/9 minus width/18, using integer
 				// division. For a width of 1080, that is the corner plus 60.
 				this.PosLimite.x = ((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset.position.x + (float)(Screen.width / 9) - (float)(Screen.width / 18);
@@ -81,7 +80,7 @@ public class closed : MonoBehaviour
 				this.raio = ((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset.width / 2f;
 				this.distancia = Vector2.Distance(this.PosClique, this.PosLimite);
 				// Only new touches play. A touch that is held or moved never retriggers.
-				if (touches[num7].phase == TouchPhase.Began)
+				if (touches[i].phase == TouchPhase.Began)
 				{
 					// The distance must be strictly inside the radius, so a touch exactly on the
 					// edge is a miss.
@@ -95,7 +94,7 @@ public class closed : MonoBehaviour
 						this.cont = true;
 					}
 				}
-				num7++;
+				i++;
 			}
 		}
 	}
