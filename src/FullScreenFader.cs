@@ -19,13 +19,13 @@ public class FullScreenFader : MonoBehaviour
 	public virtual void Update()
 	{
 		// Both values are always 0, so the texture is anchored at the bottom-left corner.
-		int num = Screen.width - Screen.width;
-		int num2 = Screen.height - Screen.height;
+		int x = Screen.width - Screen.width;
+		int y = Screen.height - Screen.height;
 		Rect pixelInset = ((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset;
-		pixelInset.x = (float)num;
+		pixelInset.x = x;
 		((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
 		Rect pixelInset2 = ((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset;
-		pixelInset2.y = (float)num2;
+		pixelInset2.y = y;
 		((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset = pixelInset2;
 		Rect pixelInset3 = ((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset;
 		pixelInset3.width = (float)Screen.width;

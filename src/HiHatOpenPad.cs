@@ -32,15 +32,15 @@ public class HiHatOpenPad : MonoBehaviour
 	public virtual void Update()
 	{
 		// Both values use integer division. For a 1080x1920 screen, x is 154 and y is 240.
-		int num = Screen.width / 7;
-		int num2 = Screen.height / 8;
+		int x = Screen.width / 7;
+		int y = Screen.height / 8;
 		float width = (float)Screen.width / this.SizeDivisor;
 		float height = (float)Screen.width / this.SizeDivisor;
 		Rect pixelInset = ((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset;
-		pixelInset.x = (float)num;
+		pixelInset.x = x;
 		((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
 		Rect pixelInset2 = ((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset;
-		pixelInset2.y = (float)num2;
+		pixelInset2.y = y;
 		((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset = pixelInset2;
 		Rect pixelInset3 = ((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset;
 		pixelInset3.width = width;

@@ -33,15 +33,15 @@ public class RidePad : MonoBehaviour
 	{
 		// For a width of 1080, x is about 812. The y value is a thirtieth of the height, using
 		// integer division.
-		float num = (float)Screen.width / 1.33f;
-		int num2 = Screen.height / 30;
+		float x = (float)Screen.width / 1.33f;
+		int y = Screen.height / 30;
 		float width = (float)Screen.width / this.SizeDivisor;
 		float height = (float)Screen.width / this.SizeDivisor;
 		Rect pixelInset = ((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset;
-		pixelInset.x = num;
+		pixelInset.x = x;
 		((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
 		Rect pixelInset2 = ((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset;
-		pixelInset2.y = (float)num2;
+		pixelInset2.y = y;
 		((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset = pixelInset2;
 		Rect pixelInset3 = ((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset;
 		pixelInset3.width = width;

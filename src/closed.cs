@@ -33,15 +33,15 @@ public class closed : MonoBehaviour
 	public virtual void Update()
 	{
 		// Integer division, so x snaps to whole pixels. For a width of 1080, x is 154.
-		int num = Screen.width / 7;
-		float num2 = (float)Screen.height / 2.6f;
+		int x = Screen.width / 7;
+		float y = (float)Screen.height / 2.6f;
 		float width = (float)Screen.width / this.SizeDivisor;
 		float height = (float)Screen.width / this.SizeDivisor;
 		Rect pixelInset = ((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset;
-		pixelInset.x = (float)num;
+		pixelInset.x = x;
 		((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
 		Rect pixelInset2 = ((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset;
-		pixelInset2.y = num2;
+		pixelInset2.y = y;
 		((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset = pixelInset2;
 		Rect pixelInset3 = ((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset;
 		pixelInset3.width = width;

@@ -32,15 +32,15 @@ public class snare : MonoBehaviour
 	public virtual void Update()
 	{
 		// For a 1080x1920 screen, x is about 284 and y is 384 (integer division).
-		float num = (float)Screen.width / 3.8f;
-		int num2 = Screen.height / 5;
+		float x = (float)Screen.width / 3.8f;
+		int y = Screen.height / 5;
 		float width = (float)Screen.width / this.SizeDivisor;
 		float height = (float)Screen.width / this.SizeDivisor;
 		Rect pixelInset = ((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset;
-		pixelInset.x = num;
+		pixelInset.x = x;
 		((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
 		Rect pixelInset2 = ((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset;
-		pixelInset2.y = (float)num2;
+		pixelInset2.y = y;
 		((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset = pixelInset2;
 		Rect pixelInset3 = ((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset;
 		pixelInset3.width = width;

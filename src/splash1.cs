@@ -32,15 +32,15 @@ public class splash1 : MonoBehaviour
 	public virtual void Update()
 	{
 		// For a 1080x1920 screen, x is 225 and y is about 1129.
-		float num = (float)Screen.width / 4.8f;
-		float num2 = (float)Screen.height / 1.7f;
+		float x = (float)Screen.width / 4.8f;
+		float y = (float)Screen.height / 1.7f;
 		float width = (float)Screen.width / this.SizeDivisor;
 		float height = (float)Screen.width / this.SizeDivisor;
 		Rect pixelInset = ((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset;
-		pixelInset.x = num;
+		pixelInset.x = x;
 		((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
 		Rect pixelInset2 = ((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset;
-		pixelInset2.y = num2;
+		pixelInset2.y = y;
 		((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset = pixelInset2;
 		Rect pixelInset3 = ((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset;
 		pixelInset3.width = width;
