@@ -34,9 +34,8 @@ public class FullScreenFader : MonoBehaviour
 		pixelInset4.height = (float)Screen.height;
 		((GUITexture)base.GetComponent(typeof(GUITexture))).pixelInset = pixelInset4;
 		// This uses the value from the previous frame, so the colour lags one frame behind tempo.
-		float valor = this.valor;
 		Color color = ((GUITexture)base.GetComponent(typeof(GUITexture))).color;
-		color.b = valor;
+		color.b = this.valor;
 		((GUITexture)base.GetComponent(typeof(GUITexture))).color = color;
 		// The blue channel rises from 0 to 0.5 and falls back to 0. At exactly 0.5, the value
 		// keeps its last setting.
