@@ -19,9 +19,6 @@ public class TomPadOne : MonoBehaviour {
 
 	public bool cont;
 
-	public TomPadOne() {
-	}
-
 	public virtual void Start() {
 		SizeDivisor = 7.5f;
 		tempo = 1;
@@ -31,20 +28,16 @@ public class TomPadOne : MonoBehaviour {
 		Rect pixelInset = GetComponent<GUITexture>().pixelInset;
 		// Rect is a struct, so each edited copy must be assigned back to pixelInset for the change
 		// to show. Screen.width / 2 is integer division.
-		float num = UnityEngine.Screen.width / 2;
-		pixelInset.x = num;
+		pixelInset.x = UnityEngine.Screen.width / 2;
 		GetComponent<GUITexture>().pixelInset = pixelInset;
 		pixelInset = GetComponent<GUITexture>().pixelInset;
-		num = UnityEngine.Screen.height / 2.2f;
-		pixelInset.y = num;
+		pixelInset.y = UnityEngine.Screen.height / 2.2f;
 		GetComponent<GUITexture>().pixelInset = pixelInset;
 		pixelInset = GetComponent<GUITexture>().pixelInset;
-		num = UnityEngine.Screen.width / SizeDivisor;
-		pixelInset.width = num;
+		pixelInset.width = UnityEngine.Screen.width / SizeDivisor;
 		GetComponent<GUITexture>().pixelInset = pixelInset;
 		pixelInset = GetComponent<GUITexture>().pixelInset;
-		num = UnityEngine.Screen.width / SizeDivisor;
-		pixelInset.height = num;
+		pixelInset.height = UnityEngine.Screen.width / SizeDivisor;
 		GetComponent<GUITexture>().pixelInset = pixelInset;
 		// Hit effect: 5 * deltaTime makes tempo run from 0 to 1 in about 0.2 s.
 		if (cont) {
@@ -52,7 +45,7 @@ public class TomPadOne : MonoBehaviour {
 		}
 		// While tempo < 1 the divisor runs from 8.5 to 7.5, so a 1500 px wide screen gives a size
 		// of about 176 px growing to 200 px.
-		if (((tempo >= 1) ? 1 : 0) == 0) {
+		if (tempo < 1) {
 			SizeDivisor = 8.5f - tempo;
 		}
 		if (tempo > 1) {

@@ -19,32 +19,25 @@ public class TomPadTwo : MonoBehaviour {
 
 	public bool cont;
 
-	public TomPadTwo() {
-	}
-
 	public virtual void Start() {
 		SizeDivisor = 6.5f;
 		tempo = 1;
 	}
 
 	public virtual void Update() {
-		float num = UnityEngine.Screen.width / 1.68f;
 		Rect pixelInset = GetComponent<GUITexture>().pixelInset;
-		pixelInset.x = num;
+		pixelInset.x = UnityEngine.Screen.width / 1.68f;
 		GetComponent<GUITexture>().pixelInset = pixelInset;
-		num = UnityEngine.Screen.height / 5.5f;
 		pixelInset = GetComponent<GUITexture>().pixelInset;
-		pixelInset.y = num;
+		pixelInset.y = UnityEngine.Screen.height / 5.5f;
 		GetComponent<GUITexture>().pixelInset = pixelInset;
-		num = UnityEngine.Screen.width / SizeDivisor;
 		// Rect is a struct, so each edited copy must be assigned back to pixelInset for the change
 		// to show.
 		pixelInset = GetComponent<GUITexture>().pixelInset;
-		pixelInset.width = num;
+		pixelInset.width = UnityEngine.Screen.width / SizeDivisor;
 		GetComponent<GUITexture>().pixelInset = pixelInset;
-		num = UnityEngine.Screen.width / SizeDivisor;
 		pixelInset = GetComponent<GUITexture>().pixelInset;
-		pixelInset.height = num;
+		pixelInset.height = UnityEngine.Screen.width / SizeDivisor;
 		GetComponent<GUITexture>().pixelInset = pixelInset;
 		// Hit effect: 5 * deltaTime makes tempo run from 0 to 1 in about 0.2 s.
 		if (cont) {
@@ -52,7 +45,7 @@ public class TomPadTwo : MonoBehaviour {
 		}
 		// While tempo < 1 the divisor runs from 7.5 to 6.5, so a 1300 px wide screen gives a size
 		// of about 173 px growing to 200 px.
-		if (((tempo >= 1) ? 1 : 0) == 0) {
+		if (tempo < 1) {
 			SizeDivisor = 7.5f - tempo;
 		}
 		if (tempo > 1) {
